@@ -70,9 +70,14 @@ namespace SM9010XLib
 			return Math.Min(1, (1 - Opacity / 100) * spanGain / 1000.0);
 		}
 
+		private bool IsTVersion
+		{
+			get { return (Conditions >> TVersion & 1) != 0; }
+		}
+
 		private string ReleaseString()
 		{
-			return SwRelease + "." + SwSubRelease.ToString("00") + ((Conditions >> TVersion & 1) != 0 ? "T" : "");
+			return SwRelease + "." + SwSubRelease.ToString("00") + (IsTVersion ? "T" : "");
 		}
 
 		public short Open(short nPort)
@@ -223,7 +228,7 @@ namespace SM9010XLib
 				fetchedTempMax = tempMax;
 				swRelease = SwRelease;
 				swSubRelease = SwSubRelease;
-				swTRelease = (Conditions >> TVersion & 1) != 0;
+				swTRelease = IsTVersion;
 				swReleaseString = ReleaseString();
 			});
 		}
