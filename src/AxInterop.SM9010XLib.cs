@@ -63,8 +63,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("IsoK", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.IsoK(nK);
-			// The cast is an identity conversion from System.Int32 to int and changes no value.
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool CheckPressComp() 
@@ -74,7 +73,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CheckPressComp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.CheckPressComp();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool PressComp() 
@@ -84,7 +83,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("PressComp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.PressComp();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetPressComp() 
@@ -94,7 +93,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetPressComp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetPressComp();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual double GetOpticalLength() 
@@ -104,7 +103,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetOpticalLength", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Double returnValue = ocx.GetOpticalLength();
-			return (double) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetReferencePressure() 
@@ -114,7 +113,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetReferencePressure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetReferencePressure();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -127,7 +126,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetBarCode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.String returnValue = ocx.GetBarCode();
-			return (string) returnValue;
+			return returnValue;
 		}
 
 		public virtual short GetOut() 
@@ -137,7 +136,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetOut", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.GetOut();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -160,7 +159,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetNDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Double returnValue = ocx.GetNDouble();
-			return (double) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetRpm() 
@@ -170,7 +169,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetRpm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetRpm();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetSpanData() 
@@ -180,7 +179,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetSpanData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetSpanData();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSpanGain() 
@@ -190,7 +189,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSpanGain", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSpanGain();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSpanStep() 
@@ -200,7 +199,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSpanStep", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSpanStep();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetZeroStep() 
@@ -210,7 +209,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetZeroStep", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetZeroStep();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetServiceData() 
@@ -220,7 +219,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetServiceData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetServiceData();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetTempMin() 
@@ -230,7 +229,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetTempMin", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetTempMin();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetTempMax() 
@@ -240,7 +239,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetTempMax", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetTempMax();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -254,7 +253,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSwReleaseString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.String returnValue = ocx.GetSwReleaseString();
-			return (string) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSwRelease() 
@@ -264,7 +263,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSwRelease", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSwRelease();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSwSubRelease() 
@@ -274,7 +273,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSwSubRelease", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSwSubRelease();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetSwTRelease() 
@@ -284,7 +283,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSwTRelease", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetSwTRelease();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -298,7 +297,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSetRes", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSetRes(nResolution);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdSetFilter(short nFilter) 
@@ -308,7 +307,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSetFilter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSetFilter(nFilter);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -322,7 +321,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSetTemp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSetTemp(nTempMin, nTempMax);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdSetMode(short nMode) 
@@ -332,7 +331,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSetMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSetMode(nMode);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdResetGain() 
@@ -342,7 +341,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdResetGain", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdResetGain();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetADCValues() 
@@ -352,7 +351,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetADCValues", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetADCValues();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -366,7 +365,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetADCValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetADCValue(nChannel);
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -380,7 +379,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSetOut", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSetOut(nOut, fStatus);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetSerialNumber() 
@@ -390,7 +389,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetSerialNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetSerialNumber();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSerialNumber() 
@@ -400,7 +399,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSerialNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSerialNumber();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool LinLoad() 
@@ -410,7 +409,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("LinLoad", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.LinLoad();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool IsLinearized() 
@@ -420,7 +419,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("IsLinearized", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.IsLinearized();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -434,7 +433,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("NtoK", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.NtoK(nN, dOpticalLength);
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -448,7 +447,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("KtoN", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.KtoN(nK, dOpticalLength);
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int IsoN(int nN) 
@@ -458,7 +457,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("IsoN", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.IsoN(nN);
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -472,7 +471,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("Open", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.Open(nPort);
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -486,7 +485,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("Close", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.Close();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short GetLastSpanError() 
@@ -496,7 +495,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetLastSpanError", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.GetLastSpanError();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short GetLastNakError() 
@@ -506,7 +505,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetLastNakError", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.GetLastNakError();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetStatus() 
@@ -516,7 +515,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetStatus();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -530,7 +529,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusWord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.GetStatusWord();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusWarmingUp() 
@@ -540,7 +539,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusWarmingUp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusWarmingUp();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusCalibrated() 
@@ -550,7 +549,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusCalibrated", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusCalibrated();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusOverLight() 
@@ -560,7 +559,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusOverLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusOverLight();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusPump() 
@@ -570,7 +569,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusPump", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusPump();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusACOutOfRange() 
@@ -580,7 +579,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusACOutOfRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusACOutOfRange();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusManual() 
@@ -590,7 +589,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusManual", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusManual();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusCalError() 
@@ -600,7 +599,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusCalError", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusCalError();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusSpanning() 
@@ -610,7 +609,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusSpanning", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusSpanning();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusISO() 
@@ -620,7 +619,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusISO", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusISO();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusFilterType() 
@@ -630,7 +629,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusFilterType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusFilterType();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusNoFilter() 
@@ -640,7 +639,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusNoFilter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusNoFilter();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusDirtySlides() 
@@ -650,7 +649,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusDirtySlides", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusDirtySlides();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusMaster() 
@@ -660,7 +659,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusMaster", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusMaster();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual bool GetStatusTVersion() 
@@ -670,7 +669,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetStatusTVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Boolean returnValue = ocx.GetStatusTVersion();
-			return (bool) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdSpan() 
@@ -680,7 +679,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdSpan", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdSpan();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual short CmdGetData() 
@@ -690,7 +689,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("CmdGetData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int16 returnValue = ocx.CmdGetData();
-			return (short) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetPress() 
@@ -700,7 +699,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetPress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetPress();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetSmokeTemp() 
@@ -710,7 +709,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetSmokeTemp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetSmokeTemp();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetMotorTemp() 
@@ -720,7 +719,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetMotorTemp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetMotorTemp();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetK() 
@@ -730,7 +729,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetK", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetK();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		public virtual double GetKDouble() 
@@ -740,7 +739,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetKDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Double returnValue = ocx.GetKDouble();
-			return (double) returnValue;
+			return returnValue;
 		}
 
 		public virtual int GetN() 
@@ -750,7 +749,7 @@ namespace AxSM9010XLib
 				throw new AxHost.InvalidActiveXStateException("GetN", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);    
 			}
 			System.Int32 returnValue = ocx.GetN();
-			return (int) returnValue;
+			return returnValue;
 		}
 
 		// -------------------  Event support -----------------
