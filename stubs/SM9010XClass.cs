@@ -14,7 +14,7 @@ namespace SM9010XLib
 		/// <summary>Engine speed; smoke and engine oil temperature, °C.</summary>
 		public int Rpm, SmokeTemp, MotorTemp;
 		/// <summary>Chamber pressure, hPa.</summary>
-		public int Press = 1013;
+		public int Press = ReferencePressure;
 		/// <summary>The meter's effective optical length, m.</summary>
 		public double OpticalLength = IsoOpticalLength;
 		/// <summary>Status bits the meter senses itself, in the layout of the status word.</summary>
